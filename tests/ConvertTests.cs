@@ -83,7 +83,8 @@ namespace belroRex.Tests
                 case "julian": return Convert.toJulian;
                 case "korean": return Convert.toKorean;
                 case "buddhist": return Convert.toBuddhist;
-                default: return Convert.toUmAlQura;
+                case "umAlQura": return Convert.toUmAlQura;
+                default: throw new ArgumentException(calendar);
             }
         }
 
@@ -98,7 +99,8 @@ namespace belroRex.Tests
                 case "julian": return Convert.julianTo;
                 case "korean": return Convert.koreanTo;
                 case "buddhist": return Convert.buddhistTo;
-                default: return Convert.umAlQuraTo;
+                case "umAlQura": return Convert.umAlQuraTo;
+                default: throw new ArgumentException(calendar);
             }
         }
 
