@@ -64,9 +64,9 @@ namespace belroRex
         }
 
         /// <summary>
-        /// Convert a talravio to Gregorian date
+        /// Convert a Persian date to Gregorian date
         /// </summary>
-        /// <param name="strDate">TalraVio Like "1364/05/5"</param>
+        /// <param name="strDate">Persian Date Like "1364/05/5"</param>
         /// <returns>Return Gregorian Date</returns>
         public static String toGregorian(String strDate)
         {
@@ -77,9 +77,9 @@ namespace belroRex
         }
 
         /// <summary>
-        /// Convert a talravio to Hijri date(Islamic Date)
+        /// Convert a Persian date to Hijri date(Islamic Date)
         /// </summary>
-        /// <param name="strDate">TalraVio Like "1364/05/5"</param>
+        /// <param name="strDate">Persian Date Like "1364/05/5"</param>
         /// <returns>Return Hijri Date</returns>
         public static String toHijri(String strDate)
         {
@@ -92,9 +92,9 @@ namespace belroRex
 
 
         /// <summary>
-        /// Convert a talravio to Hebrew date(Jewish Date)
+        /// Convert a Persian date to Hebrew date(Jewish Date)
         /// </summary>
-        /// <param name="strDate">TalraVio Like "1364/05/5"</param>
+        /// <param name="strDate">Persian Date Like "1364/05/5"</param>
         /// <returns>Return Hebrew Date</returns>
         public static String toHebrew(String strDate)
         {
@@ -104,9 +104,9 @@ namespace belroRex
         }
 
         /// <summary>
-        /// Convert a talravio to Taiwan date
+        /// Convert a Persian date to Taiwan date
         /// </summary>
-        /// <param name="strDate">TalraVio Like "1364/05/5"</param>
+        /// <param name="strDate">Persian Date Like "1364/05/5"</param>
         /// <returns>Return Taiwan Date</returns>
         public static String toTaiwan(String strDate)
         {
@@ -116,9 +116,9 @@ namespace belroRex
         }
 
         /// <summary>
-        /// Convert a talravio to Japanese date
+        /// Convert a Persian date to Japanese date
         /// </summary>
-        /// <param name="strDate">TalraVio Like "1364/05/5"</param>
+        /// <param name="strDate">Persian Date Like "1364/05/5"</param>
         /// <returns>Return Japanese Date</returns>
         public static String toJapanese(String strDate)
         {
@@ -128,9 +128,9 @@ namespace belroRex
         }
 
         /// <summary>
-        /// Convert a talravio to Julian date
+        /// Convert a Persian date to Julian date
         /// </summary>
-        /// <param name="strDate">TalraVio Like "1364/05/5"</param>
+        /// <param name="strDate">Persian Date Like "1364/05/5"</param>
         /// <returns>Return Julian Date</returns>
         public static String toJulian(String strDate)
         {
@@ -140,9 +140,9 @@ namespace belroRex
         }
 
         /// <summary>
-        /// Convert a talravio to Korean date
+        /// Convert a Persian date to Korean date
         /// </summary>
-        /// <param name="strDate">TalraVio Like "1364/05/5"</param>
+        /// <param name="strDate">Persian Date Like "1364/05/5"</param>
         /// <returns>Return Korean Date</returns>
         public static String toKorean(String strDate)
         {
@@ -152,9 +152,9 @@ namespace belroRex
         }
 
         /// <summary>
-        /// Convert a talravio to Thai Buddhist date
+        /// Convert a Persian date to Thai Buddhist date
         /// </summary>
-        /// <param name="strDate">TalraVio Like "1364/05/5"</param>
+        /// <param name="strDate">Persian Date Like "1364/05/5"</param>
         /// <returns>Return Thai Buddhist Date</returns>
         public static String toBuddhist(String strDate)
         {
@@ -164,9 +164,9 @@ namespace belroRex
         }
 
         /// <summary>
-        /// Convert a talravio to UmAlQura date
+        /// Convert a Persian date to UmAlQura date
         /// </summary>
-        /// <param name="strDate">TalraVio Like "1364/05/5"</param>
+        /// <param name="strDate">Persian Date Like "1364/05/5"</param>
         /// <returns>Return UmAlQura Date</returns>
         public static String toUmAlQura(String strDate)
         {
@@ -177,10 +177,10 @@ namespace belroRex
 
 
         /// <summary>
-        /// Convert a Hijri date(Islamic Date) to Talravio 
+        /// Convert a Hijri date(Islamic Date) to Persian date 
         /// </summary>
         /// <param name="strDate">Hijri Date</param>
-        /// <returns>Return TalraVio</returns>
+        /// <returns>Return Persian Date</returns>
         public static String hijriTo(String strDate)
         {
             HijriCalendar Cal = new HijriCalendar();
@@ -200,10 +200,10 @@ namespace belroRex
 
 
         /// <summary>
-        /// Convert a Hebrew date(Jewish Date) to Talravio
+        /// Convert a Hebrew date(Jewish Date) to Persian date
         /// </summary>
         /// <param name="strDate">Hebrew Date</param>
-        /// <returns>Return TalraVio</returns>
+        /// <returns>Return Persian Date</returns>
         public static String hebrewTo(String strDate)
         {
             HebrewCalendar Cal = new HebrewCalendar();
@@ -219,10 +219,10 @@ namespace belroRex
 
 
         /// <summary>
-        /// Convert a Taiwan date to Talravio
+        /// Convert a Taiwan date to Persian date
         /// </summary>
         /// <param name="strDate">Taiwan Date</param>
-        /// <returns>Return TalraVio</returns>
+        /// <returns>Return Persian Date</returns>
         public static String taiwanTo(String strDate)
         {
             TaiwanCalendar Cal = new TaiwanCalendar();
@@ -237,10 +237,10 @@ namespace belroRex
         }
 
         /// <summary>
-        /// Convert a Japanese date to Talravio
+        /// Convert a Japanese date to Persian date
         /// </summary>
         /// <param name="strDate">Japanese Date</param>
-        /// <returns>Return TalraVio</returns>
+        /// <returns>Return Persian Date</returns>
         public static String japaneseTo(String strDate)
         {
             JapaneseCalendar Cal = new JapaneseCalendar();
@@ -255,10 +255,10 @@ namespace belroRex
         }
 
         /// <summary>
-        /// Convert a Julian date to Talravio
+        /// Convert a Julian date to Persian date
         /// </summary>
         /// <param name="strDate">Julian Date</param>
-        /// <returns>Return TalraVio</returns>
+        /// <returns>Return Persian Date</returns>
         public static String julianTo(String strDate)
         {
             JulianCalendar Cal = new JulianCalendar();
@@ -273,10 +273,10 @@ namespace belroRex
         }
 
         /// <summary>
-        /// Convert a Korean date to Talravio
+        /// Convert a Korean date to Persian date
         /// </summary>
         /// <param name="strDate">Korean Date</param>
-        /// <returns>Return TalraVio</returns>
+        /// <returns>Return Persian Date</returns>
         public static String koreanTo(String strDate)
         {
             KoreanCalendar Cal = new KoreanCalendar();
@@ -291,10 +291,10 @@ namespace belroRex
         }
 
         /// <summary>
-        /// Convert a Thai Buddhist date to Talravio
+        /// Convert a Thai Buddhist date to Persian date
         /// </summary>
         /// <param name="strDate">Thai Buddhist Date</param>
-        /// <returns>Return TalraVio</returns>
+        /// <returns>Return Persian Date</returns>
         public static String buddhistTo(String strDate)
         {
             ThaiBuddhistCalendar Cal = new ThaiBuddhistCalendar();
@@ -309,10 +309,10 @@ namespace belroRex
         }
 
         /// <summary>
-        /// Convert a UmAlQura date to Talravio
+        /// Convert a UmAlQura date to Persian date
         /// </summary>
         /// <param name="strDate">UmAlQura Date</param>
-        /// <returns>Return TalraVio</returns>
+        /// <returns>Return Persian Date</returns>
         public static String umAlQuraTo(String strDate)
         {
             UmAlQuraCalendar Cal = new UmAlQuraCalendar();
