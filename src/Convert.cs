@@ -49,13 +49,13 @@ namespace belroRex
         static DateTime _toGregorian(String strDate, Calendar Cal)
         {
             string[] Date = new string[3];
-            // A date that perDate does not consider full is first expanded by fulDate, so the
+            // A date that perDate does not consider full is first expanded by fullDate, so the
             // validity check and the split below always see the expanded form.
-            if (!perDate.isfulDate(strDate))
-                strDate = perDate.fulDate(strDate);
+            if (!perDate.isFullDate(strDate))
+                strDate = perDate.fullDate(strDate);
             // Validation runs before splitting, so every caller gets the same Persian error
             // message for dates perDate rejects, whichever Calendar is passed in.
-            if (!perDate.isValidDete(strDate)) throw new Exception("تاریخ وارد شده معتبر نیست");
+            if (!perDate.isValidDate(strDate)) throw new Exception("تاریخ وارد شده معتبر نیست");
             Date = splitDate(strDate);
             // The time of day is fixed and never reaches the output; only year, month and day are
             // read back. Cal.ToDateTime throws ArgumentOutOfRangeException when the numbers are

@@ -19,7 +19,7 @@ namespace belroRex
         /// <summary>
         /// Whether the date already has a two-digit month and day, as "1364/05/05".
         /// </summary>
-        public bool isfulDate(string strDate)
+        public bool isFullDate(string strDate)
         {
             string[] Date = strDate.Split(separatorChar);
             return Date.Length == 3 && Date[1].Length == 2 && Date[2].Length == 2;
@@ -29,7 +29,7 @@ namespace belroRex
         /// Pads a one-digit month or day with a zero: "1364/5/5" gives "1364/05/05". The year
         /// keeps its value, and a string that is not three parts comes back as it is.
         /// </summary>
-        public string fulDate(string strDate)
+        public string fullDate(string strDate)
         {
             string[] Date = strDate.Split(separatorChar);
             if (Date.Length != 3)
@@ -44,7 +44,7 @@ namespace belroRex
         /// Whether the date is three whole numbers. The ranges of each calendar are left to
         /// Calendar.ToDateTime.
         /// </summary>
-        public bool isValidDete(string strDate)
+        public bool isValidDate(string strDate)
         {
             string[] Date = strDate.Split(separatorChar);
             if (Date.Length != 3)
