@@ -31,10 +31,9 @@ namespace belroRex
         /// </summary>
         static string[] splitDate(string strDate)
         {
-            string[] Date = new string[3];
             // The parts are expected in year, month, day order, split on the same separator that
             // every output string uses.
-            Date = strDate.Split(perDate.separatorChar);
+            string[] Date = strDate.Split(perDate.separatorChar);
             // Fewer than three parts, or an empty year, month or day, is rejected with the Persian
             // error message. Parts after the third are ignored.
             if (Date == null || Date.Length < 3 || Date[0].Length == 0 || Date[0] == null || Date[2].Length == 0 || Date[2] == null || Date[1].Length == 0 || Date[1] == null)
@@ -48,7 +47,6 @@ namespace belroRex
         /// </summary>
         static DateTime _toGregorian(String strDate, Calendar Cal)
         {
-            string[] Date = new string[3];
             // A date that perDate does not consider full is first expanded by fullDate, so the
             // validity check and the split below always see the expanded form.
             if (!perDate.isFullDate(strDate))
@@ -56,7 +54,7 @@ namespace belroRex
             // Validation runs before splitting, so every caller gets the same Persian error
             // message for dates perDate rejects, whichever Calendar is passed in.
             if (!perDate.isValidDate(strDate)) throw new Exception("تاریخ وارد شده معتبر نیست");
-            Date = splitDate(strDate);
+            string[] Date = splitDate(strDate);
             // The time of day is fixed and never reaches the output; only year, month and day are
             // read back. Cal.ToDateTime throws ArgumentOutOfRangeException when the numbers are
             // not a valid date in Cal, and int.Parse throws FormatException on non-numeric parts.
@@ -185,8 +183,7 @@ namespace belroRex
         {
             HijriCalendar Cal = new HijriCalendar();
             DateTime Dt = new DateTime();
-            string[] sDate = new string[3];
-            sDate = splitDate(strDate);
+            string[] sDate = splitDate(strDate);
             // Building the date in the Hijri calendar first makes ToDateTime throw for an
             // out-of-range Hijri date before the string reaches _toGregorian.
             Dt = Cal.ToDateTime(int.Parse(sDate[0]), int.Parse(sDate[1]), int.Parse(sDate[2]), 0, 0, 0, 0);
@@ -208,8 +205,7 @@ namespace belroRex
         {
             HebrewCalendar Cal = new HebrewCalendar();
             DateTime Dt = new DateTime();
-            string[] sDate = new string[3];
-            sDate = splitDate(strDate);
+            string[] sDate = splitDate(strDate);
             // Building the date in the Hebrew calendar first makes ToDateTime throw for an
             // out-of-range Hebrew date before the string reaches _toGregorian.
             Dt = Cal.ToDateTime(int.Parse(sDate[0]), int.Parse(sDate[1]), int.Parse(sDate[2]), 0, 0, 0, 0);
@@ -227,8 +223,7 @@ namespace belroRex
         {
             TaiwanCalendar Cal = new TaiwanCalendar();
             DateTime Dt = new DateTime();
-            string[] sDate = new string[3];
-            sDate = splitDate(strDate);
+            string[] sDate = splitDate(strDate);
             // Building the date in the Taiwan calendar first makes ToDateTime throw for an
             // out-of-range Taiwan date before the string reaches _toGregorian.
             Dt = Cal.ToDateTime(int.Parse(sDate[0]), int.Parse(sDate[1]), int.Parse(sDate[2]), 0, 0, 0, 0);
@@ -245,8 +240,7 @@ namespace belroRex
         {
             JapaneseCalendar Cal = new JapaneseCalendar();
             DateTime Dt = new DateTime();
-            string[] sDate = new string[3];
-            sDate = splitDate(strDate);
+            string[] sDate = splitDate(strDate);
             // Building the date in the Japanese calendar first makes ToDateTime throw for an
             // out-of-range Japanese date before the string reaches _toGregorian.
             Dt = Cal.ToDateTime(int.Parse(sDate[0]), int.Parse(sDate[1]), int.Parse(sDate[2]), 0, 0, 0, 0);
@@ -263,8 +257,7 @@ namespace belroRex
         {
             JulianCalendar Cal = new JulianCalendar();
             DateTime Dt = new DateTime();
-            string[] sDate = new string[3];
-            sDate = splitDate(strDate);
+            string[] sDate = splitDate(strDate);
             // Building the date in the Julian calendar first makes ToDateTime throw for an
             // out-of-range Julian date before the string reaches _toGregorian.
             Dt = Cal.ToDateTime(int.Parse(sDate[0]), int.Parse(sDate[1]), int.Parse(sDate[2]), 0, 0, 0, 0);
@@ -281,8 +274,7 @@ namespace belroRex
         {
             KoreanCalendar Cal = new KoreanCalendar();
             DateTime Dt = new DateTime();
-            string[] sDate = new string[3];
-            sDate = splitDate(strDate);
+            string[] sDate = splitDate(strDate);
             // Building the date in the Korean calendar first makes ToDateTime throw for an
             // out-of-range Korean date before the string reaches _toGregorian.
             Dt = Cal.ToDateTime(int.Parse(sDate[0]), int.Parse(sDate[1]), int.Parse(sDate[2]), 0, 0, 0, 0);
@@ -299,8 +291,7 @@ namespace belroRex
         {
             ThaiBuddhistCalendar Cal = new ThaiBuddhistCalendar();
             DateTime Dt = new DateTime();
-            string[] sDate = new string[3];
-            sDate = splitDate(strDate);
+            string[] sDate = splitDate(strDate);
             // Building the date in the Thai Buddhist calendar first makes ToDateTime throw for an
             // out-of-range Thai Buddhist date before the string reaches _toGregorian.
             Dt = Cal.ToDateTime(int.Parse(sDate[0]), int.Parse(sDate[1]), int.Parse(sDate[2]), 0, 0, 0, 0);
@@ -317,8 +308,7 @@ namespace belroRex
         {
             UmAlQuraCalendar Cal = new UmAlQuraCalendar();
             DateTime Dt = new DateTime();
-            string[] sDate = new string[3];
-            sDate = splitDate(strDate);
+            string[] sDate = splitDate(strDate);
             // Building the date in the Um al-Qura calendar first makes ToDateTime throw for an
             // out-of-range Um al-Qura date before the string reaches _toGregorian.
             Dt = Cal.ToDateTime(int.Parse(sDate[0]), int.Parse(sDate[1]), int.Parse(sDate[2]), 0, 0, 0, 0);
